@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public enum ConstraintAxis{X, Y, Z};
+
+[System.Serializable]
+public enum ControlState
+{
+	WaitingForFirstTouch,
+	WaitingForSecondTouch,
+	MovingCharacter,
+	WaitingForMovement,
+	ZoomingCamera,
+	RotatingCamera,
+	WaitingForNoFingers
+};
