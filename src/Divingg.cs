@@ -47,26 +47,24 @@ public class Divingg : MonoBehaviour
 				Cloud cloud = (Cloud)Clouds[j].GetComponent(typeof(Cloud));
 				cloud.ativardiving = true;
 			}
-			// This pass sits inside the cloud loop, so metal cubes are updated only when at least
-			// one Cloud exists, and once per cloud.
-			CubesMetal = GameObject.FindGameObjectsWithTag("CubeMetal");
-			for (int k = 0; (k < CubesMetal.Length); k++)
-			{
-				if (ativardivingg)
-				{
-					CubeMetal cubeMetal = (CubeMetal)CubesMetal[k].GetComponent(typeof(CubeMetal));
-					cubeMetal.ativardivinggg = true;
-				}
-				if (!ativardivingg)
-				{
-					CubeMetal cubeMetal2 = (CubeMetal)CubesMetal[k].GetComponent(typeof(CubeMetal));
-					cubeMetal2.ativardivinggg = false;
-				}
-			}
 			if (!ativardivingg)
 			{
 				Cloud cloud2 = (Cloud)Clouds[j].GetComponent(typeof(Cloud));
 				cloud2.ativardiving = false;
+			}
+		}
+		CubesMetal = GameObject.FindGameObjectsWithTag("CubeMetal");
+		for (int k = 0; (k < CubesMetal.Length); k++)
+		{
+			if (ativardivingg)
+			{
+				CubeMetal cubeMetal = (CubeMetal)CubesMetal[k].GetComponent(typeof(CubeMetal));
+				cubeMetal.ativardivinggg = true;
+			}
+			if (!ativardivingg)
+			{
+				CubeMetal cubeMetal2 = (CubeMetal)CubesMetal[k].GetComponent(typeof(CubeMetal));
+				cubeMetal2.ativardivinggg = false;
 			}
 		}
 		// The same flag also drives the camera zoom on came and the Metros display on mdisplay.

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Counts trigger hits as points and saves score and high score every frame.
+/// Counts PontosColisor trigger hits as points and saves score and high score every frame.
 /// </summary>
 [System.Serializable]
 public class PlayerPontos : MonoBehaviour {
@@ -35,13 +35,10 @@ public class PlayerPontos : MonoBehaviour {
 		
 	if (other.gameObject.tag == "PontosColisor"){
 		
-	}
-		
-		// Runs for every trigger, not only for PontosColisor, because the tag check block is
-		// empty.
 		QuantPontos ++;
 		
 		pointgetsound.Play();
+	}
 		
 
 	}

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 namespace Tests
@@ -19,6 +20,14 @@ namespace Tests
 		{
 			foreach (string line in lines)
 				Program.Run(line);
+		}
+
+		// A clone of one of the things that the waves spawn, at the origin.
+		public static GameObject Spawn(string name)
+		{
+			spanwPointTime waves = Script<spanwPointTime>("spanwPointTime");
+			GameObject prefab = waves.enemyPrefabs.Concat(waves.enemyPrefabs2).Concat(waves.enemyPrefabs3).First(p => p.name == name);
+			return (GameObject)Object.Instantiate(prefab, Vector3.zero, Quaternion.Euler(0, 0, 0));
 		}
 
 		public static T Script<T>(string name) where T : Component
