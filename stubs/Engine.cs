@@ -287,7 +287,7 @@ namespace UnityEngine
 		public static readonly Dictionary<string, Action> levels = new Dictionary<string, Action>();
 		public static readonly List<string> printed = new List<string>();
 		public static bool quit;
-		internal static List<GameObject> scene = new List<GameObject>();
+		public static readonly List<GameObject> scene = new List<GameObject>();
 		internal static List<GameObject> destroyed = new List<GameObject>();
 		internal static string level;
 		static List<Routine> routines = new List<Routine>();

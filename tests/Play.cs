@@ -22,12 +22,25 @@ namespace Tests
 				Program.Run(line);
 		}
 
-		// A clone of one of the things that the waves spawn, at the origin.
-		public static GameObject Spawn(string name)
+		// The things that the waves spawn.
+		public static GameObject[] Prefabs()
 		{
 			spanwPointTime waves = Script<spanwPointTime>("spanwPointTime");
-			GameObject prefab = waves.enemyPrefabs.Concat(waves.enemyPrefabs2).Concat(waves.enemyPrefabs3).First(p => p.name == name);
+			return waves.enemyPrefabs.Concat(waves.enemyPrefabs2).Concat(waves.enemyPrefabs3).ToArray();
+		}
+
+		// A clone of one of them, at the origin.
+		public static GameObject Spawn(string name)
+		{
+			GameObject prefab = Prefabs().First(p => p.name == name);
 			return (GameObject)Object.Instantiate(prefab, Vector3.zero, Quaternion.Euler(0, 0, 0));
+		}
+
+		// Spawns the pickup and Hiraku takes it.
+		public static void Pick(string name)
+		{
+			Spawn(name);
+			Run("contact Player " + name + "(Clone)", "wait 0.02");
 		}
 
 		public static T Script<T>(string name) where T : Component
