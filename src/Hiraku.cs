@@ -46,8 +46,8 @@ public class Hiraku : MonoBehaviour {
 		
 		DivingObject = GameObject.Find("Diving").gameObject;
 
-		// Higher layers override lower ones, so swing (3), throw (4), dismantling (5) and big hand
-		// (6) play over dive (2) and idle (1).
+		// Higher layers override lower ones, so swing (3), throw (4), dismantling (5), big hand
+		// (6) and hit (7) play over dive (2) and idle (1).
 		animation["rigAction_014"].layer = 1;
 		animation["rigAction_018"].layer = 2;
 		animation["rigAction_016"].layer = 3;
@@ -55,6 +55,7 @@ public class Hiraku : MonoBehaviour {
 		animation["rigAction_002"].layer = 4;
 		animation["rigAction_001"].layer = 5;
 		animation["rigAction_000"].layer = 6;
+		animation["rigAction_017"].layer = 7;
 	
 		Physics.IgnoreLayerCollision(10,8,true);
 	
