@@ -11,8 +11,7 @@ public class CamerZoomeffect : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool eu = true;
-		if (isZoomed == eu)
+		if (isZoomed)
 		{
 			// Each frame closes a deltaTime*smooth share of the remaining gap. At 60 fps with
 			// smooth 5 that is about 8%, so 60 heading to 20 first becomes about 56.7.

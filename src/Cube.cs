@@ -18,7 +18,6 @@ public class Cube : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool eu = true;
 		if (!metal)
 		{
 			if (!ativardivinggg)
@@ -29,7 +28,7 @@ public class Cube : MonoBehaviour
 				velocity.y = num;
 				rigidbody.velocity = velocity;
 			}
-			if (ativardivinggg == eu)
+			if (ativardivinggg)
 			{
 				float num2 = rigidbody.velocity.y + UnityEngine.Random.Range(100, 300) * Time.deltaTime;
 				Vector3 velocity2 = rigidbody.velocity;
@@ -46,7 +45,7 @@ public class Cube : MonoBehaviour
 				velocity3.y = num3;
 				rigidbody.velocity = velocity3;
 			}
-			if (ativardivinggg == eu)
+			if (ativardivinggg)
 			{
 				float num4 = rigidbody.velocity.y + UnityEngine.Random.Range(100, 300) * Time.deltaTime;
 				Vector3 velocity4 = rigidbody.velocity;

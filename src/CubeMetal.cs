@@ -18,7 +18,6 @@ public class CubeMetal : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool eu = true;
 		if (!metal)
 		{
 			if (!ativardivinggg)
@@ -28,7 +27,7 @@ public class CubeMetal : MonoBehaviour
 				velocity.y = num;
 				rigidbody.velocity = velocity;
 			}
-			if (ativardivinggg == eu)
+			if (ativardivinggg)
 			{
 				float num2 = rigidbody.velocity.y + UnityEngine.Random.Range(100, 300) * Time.deltaTime;
 				Vector3 velocity2 = rigidbody.velocity;
@@ -45,7 +44,7 @@ public class CubeMetal : MonoBehaviour
 				velocity3.y = num3;
 				rigidbody.velocity = velocity3;
 			}
-			if (ativardivinggg == eu)
+			if (ativardivinggg)
 			{
 				float num4 = rigidbody.velocity.y + UnityEngine.Random.Range(100, 300) * Time.deltaTime;
 				Vector3 velocity4 = rigidbody.velocity;

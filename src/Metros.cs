@@ -29,14 +29,13 @@ public class Metros : MonoBehaviour {
 	public void Update () {
 		
 		
-		var alvl2 = true;
 		
 		
 		
 		if (ativardivinggg == false)
 		metros += Time.deltaTime * 5;
 	
-		if (ativardivinggg == alvl2)
+		if (ativardivinggg == true)
 		metros += Time.deltaTime * 10;
 		
 		displayMetros.text = metros.ToString("0")+"m";

@@ -13,14 +13,13 @@ public class NovaLamina : MonoBehaviour {
 	
 	public void Update () {
 		
-	var nn = true;
 	
 	
 		
 		if (ativardivinggg == false)
 		rigidbody.velocity = new Vector3(rigidbody.velocity.x, rigidbody.velocity.y + Random.Range(1, 50) * Time.deltaTime, rigidbody.velocity.z);
 	
-		if (ativardivinggg == nn)
+		if (ativardivinggg == true)
 		rigidbody.velocity = new Vector3(rigidbody.velocity.x, rigidbody.velocity.y + Random.Range( 50,150) * Time.deltaTime, rigidbody.velocity.z);
 		
 	}

@@ -20,7 +20,6 @@ public class playerfly : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool eu = true;
 		// Height is capped at 240 every frame, so the player cannot rise above it.
 		if (!(transform.position.y <= 240))
 		{
@@ -51,7 +50,7 @@ public class playerfly : MonoBehaviour
 		rigidbody.velocity = velocity;
 		// A flap replaces the velocity instead of adding to it, so each tap gives the same lift of
 		// forcavoo. Taps do nothing once vivo is false.
-		if (Input.GetMouseButtonDown(0) && vivo == eu)
+		if (Input.GetMouseButtonDown(0) && vivo)
 		{
 			// All constraints are cleared, so any freeze set on the body holds only until the
 			// first flap.
