@@ -16,17 +16,15 @@ public class Cloud : MonoBehaviour
 		// velocity keeps accumulating.
 		if (!ativardiving)
 		{
-			float num = rigidbody.velocity.y + 200 * Time.deltaTime;
 			Vector3 velocity = rigidbody.velocity;
-			velocity.y = num;
+			velocity.y += 200 * Time.deltaTime;
 			rigidbody.velocity = velocity;
 		}
 		if (ativardiving)
 		{
-			float num2 = rigidbody.velocity.y + 500 * Time.deltaTime;
-			Vector3 velocity2 = rigidbody.velocity;
-			velocity2.y = num2;
-			rigidbody.velocity = velocity2;
+			Vector3 velocity = rigidbody.velocity;
+			velocity.y += 500 * Time.deltaTime;
+			rigidbody.velocity = velocity;
 		}
 	}
 }

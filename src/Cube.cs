@@ -23,34 +23,30 @@ public class Cube : MonoBehaviour
 			if (!ativardivinggg)
 			{
 				// A fresh value is drawn every frame, so the push jitters from frame to frame.
-				float num = rigidbody.velocity.y + UnityEngine.Random.Range(1, 100) * Time.deltaTime;
 				Vector3 velocity = rigidbody.velocity;
-				velocity.y = num;
+				velocity.y += UnityEngine.Random.Range(1, 100) * Time.deltaTime;
 				rigidbody.velocity = velocity;
 			}
 			if (ativardivinggg)
 			{
-				float num2 = rigidbody.velocity.y + UnityEngine.Random.Range(100, 300) * Time.deltaTime;
-				Vector3 velocity2 = rigidbody.velocity;
-				velocity2.y = num2;
-				rigidbody.velocity = velocity2;
+				Vector3 velocity = rigidbody.velocity;
+				velocity.y += UnityEngine.Random.Range(100, 300) * Time.deltaTime;
+				rigidbody.velocity = velocity;
 			}
 		}
 		if (metal)
 		{
 			if (!ativardivinggg)
 			{
-				float num3 = rigidbody.velocity.y + UnityEngine.Random.Range(1, 100) * Time.deltaTime;
-				Vector3 velocity3 = rigidbody.velocity;
-				velocity3.y = num3;
-				rigidbody.velocity = velocity3;
+				Vector3 velocity = rigidbody.velocity;
+				velocity.y += UnityEngine.Random.Range(1, 100) * Time.deltaTime;
+				rigidbody.velocity = velocity;
 			}
 			if (ativardivinggg)
 			{
-				float num4 = rigidbody.velocity.y + UnityEngine.Random.Range(100, 300) * Time.deltaTime;
-				Vector3 velocity4 = rigidbody.velocity;
-				velocity4.y = num4;
-				rigidbody.velocity = velocity4;
+				Vector3 velocity = rigidbody.velocity;
+				velocity.y += UnityEngine.Random.Range(100, 300) * Time.deltaTime;
+				rigidbody.velocity = velocity;
 			}
 		}
 	}

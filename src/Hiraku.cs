@@ -149,14 +149,12 @@ public class Hiraku : MonoBehaviour {
 		// Height is clamped to [-100, 100] so tilt input cannot push the player off indefinitely.
 		if (transform.position.y > 100)
 		{
-			var newPozz = 100;
-			transform.position = new Vector3( transform.position.x, newPozz, transform.position.z);
+			transform.position = new Vector3( transform.position.x, 100, transform.position.z);
 		}
 		
 		if (transform.position.y < -100)
 		{
-			var newPozzz = -100;
-			transform.position = new Vector3( transform.position.x, newPozzz, transform.position.z);
+			transform.position = new Vector3( transform.position.x, -100, transform.position.z);
 		}
 		
 		
@@ -588,9 +586,7 @@ public class Hiraku : MonoBehaviour {
       
 	  if (swordBroken == false)
 	  {
-		var position = target.transform.position;
-		var rotation = target.transform.rotation; 
-		var clone1 = Instantiate(swordcolisor1, position, rotation); 
+		Instantiate(swordcolisor1, target.transform.position, target.transform.rotation); 
 	  }
 		
 	  swordat = true; 
@@ -636,7 +632,7 @@ public class Hiraku : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);
 		
 		// y and z are swapped on purpose for the effect's spawn position.
-		var sworderotfect = Instantiate(sworderotffect, new Vector3(transform.position.x, transform.position.z, transform.position.y), transform.rotation);
+		Instantiate(sworderotffect, new Vector3(transform.position.x, transform.position.z, transform.position.y), transform.rotation);
 		
 		}
 		

@@ -23,9 +23,8 @@ public class playerfly : MonoBehaviour
 		// Height is capped at 240 every frame, so the player cannot rise above it.
 		if (!(transform.position.y <= 240))
 		{
-			int num = 240;
 			Vector3 position = transform.position;
-			position.y = num;
+			position.y = 240;
 			transform.position = position;
 		}
 		if (vivo && !(birdaniamtion <= 0))
@@ -44,9 +43,8 @@ public class playerfly : MonoBehaviour
 		}
 		// Adds a fixed downward acceleration of 1000 units per second squared, applied every
 		// frame.
-		float num2 = rigidbody.velocity.y + -1000 * Time.deltaTime;
 		Vector3 velocity = rigidbody.velocity;
-		velocity.y = num2;
+		velocity.y -= 1000 * Time.deltaTime;
 		rigidbody.velocity = velocity;
 		// A flap replaces the velocity instead of adding to it, so each tap gives the same lift of
 		// forcavoo. Taps do nothing once vivo is false.
