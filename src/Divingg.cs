@@ -35,8 +35,8 @@ public class Divingg : MonoBehaviour
 			}
 			if (!ativardivingg)
 			{
-				Cube cube2 = (Cube)Cubes[i].GetComponent(typeof(Cube));
-				cube2.ativardivinggg = false;
+				Cube cube = (Cube)Cubes[i].GetComponent(typeof(Cube));
+				cube.ativardivinggg = false;
 			}
 		}
 		Clouds = GameObject.FindGameObjectsWithTag("Cloud");
@@ -49,8 +49,8 @@ public class Divingg : MonoBehaviour
 			}
 			if (!ativardivingg)
 			{
-				Cloud cloud2 = (Cloud)Clouds[j].GetComponent(typeof(Cloud));
-				cloud2.ativardiving = false;
+				Cloud cloud = (Cloud)Clouds[j].GetComponent(typeof(Cloud));
+				cloud.ativardiving = false;
 			}
 		}
 		CubesMetal = GameObject.FindGameObjectsWithTag("CubeMetal");
@@ -63,8 +63,8 @@ public class Divingg : MonoBehaviour
 			}
 			if (!ativardivingg)
 			{
-				CubeMetal cubeMetal2 = (CubeMetal)CubesMetal[k].GetComponent(typeof(CubeMetal));
-				cubeMetal2.ativardivinggg = false;
+				CubeMetal cubeMetal = (CubeMetal)CubesMetal[k].GetComponent(typeof(CubeMetal));
+				cubeMetal.ativardivinggg = false;
 			}
 		}
 		// The same flag also drives the camera zoom on came and the Metros display on mdisplay.
@@ -75,8 +75,8 @@ public class Divingg : MonoBehaviour
 		}
 		if (!ativardivingg)
 		{
-			CamerZoomeffect camerZoomeffect2 = (CamerZoomeffect)came.GetComponent(typeof(CamerZoomeffect));
-			camerZoomeffect2.isZoomed = false;
+			CamerZoomeffect camerZoomeffect = (CamerZoomeffect)came.GetComponent(typeof(CamerZoomeffect));
+			camerZoomeffect.isZoomed = false;
 		}
 		if (ativardivingg)
 		{
@@ -85,8 +85,8 @@ public class Divingg : MonoBehaviour
 		}
 		if (!ativardivingg)
 		{
-			Metros metros2 = (Metros)mdisplay.GetComponent(typeof(Metros));
-			metros2.ativardivinggg = false;
+			Metros metros = (Metros)mdisplay.GetComponent(typeof(Metros));
+			metros.ativardivinggg = false;
 		}
 	}
 }

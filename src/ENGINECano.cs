@@ -43,8 +43,8 @@ public class ENGINECano : MonoBehaviour
 			}
 			if (instanciarcanos)
 			{
-				GameObject gameObject = Canos[UnityEngine.Random.Range(0, Canos.Length)];
-				Instantiate(gameObject, new Vector3(transform.position.x, 0, transform.position.z), Quaternion.Euler(0, 0, 0));
+				GameObject cano = Canos[UnityEngine.Random.Range(0, Canos.Length)];
+				Instantiate(cano, new Vector3(transform.position.x, 0, transform.position.z), Quaternion.Euler(0, 0, 0));
 				attackTimer = cooldown;
 			}
 		}

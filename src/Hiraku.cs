@@ -286,8 +286,8 @@ public class Hiraku : MonoBehaviour {
 			aireffect2.active = false;
 			aireffect3.active = false;
 			aireffect4.active = false;
-			Divingg divingScript2 = (Divingg)DivingObject.GetComponent(typeof(Divingg));
-			divingScript2.ativardivingg = false;
+			Divingg divingScript = (Divingg)DivingObject.GetComponent(typeof(Divingg));
+			divingScript.ativardivingg = false;
 			
 		}
 		
@@ -606,11 +606,11 @@ public class Hiraku : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// clonee stays null when the sword is broken, so Destroy is called with null.
+	/// shadow stays null when the sword is broken, so Destroy is called with null.
 	/// </summary>
 	public IEnumerator dismantlingJutsu() 
     {
-		Object clonee = null;
+		Object shadow = null;
 		
 		dismantlingTimer = dismantlingcooldown;
 		
@@ -627,7 +627,7 @@ public class Hiraku : MonoBehaviour {
 		
 		Instantiate(swordcolisor2, transform.position, transform.rotation);
 		
-		clonee = Instantiate(ShadowScreen, target.transform.position, Quaternion.Euler(0,0,0)); 
+		shadow = Instantiate(ShadowScreen, target.transform.position, Quaternion.Euler(0,0,0)); 
 		
 		yield return new WaitForSeconds(0.5f);
 		
@@ -647,7 +647,7 @@ public class Hiraku : MonoBehaviour {
 		
 		 yield return new WaitForSeconds(1);
       
-		Destroy(clonee); 
+		Destroy(shadow); 
     }
 	
 	
@@ -665,7 +665,7 @@ public class Hiraku : MonoBehaviour {
 		
 		Instantiate(BigHandcolisor, transform.position, transform.rotation);
 		
-		var clone = Instantiate(ShadowScreen, target.transform.position, Quaternion.Euler(0,0,0)); 
+		var shadow = Instantiate(ShadowScreen, target.transform.position, Quaternion.Euler(0,0,0)); 
 		
 		yield return new WaitForSeconds(1);
       
@@ -673,7 +673,7 @@ public class Hiraku : MonoBehaviour {
 		
 		yield return new WaitForSeconds(2);
       
-		Destroy(clone); 
+		Destroy(shadow); 
     }
 	
 	
@@ -689,7 +689,7 @@ public class Hiraku : MonoBehaviour {
 		
 		var clone = (GameObject)Instantiate(TrowSwordcolisor, transform.position, transform.rotation);
 		
-		var clonee = Instantiate(ShadowScreen, target.transform.position, Quaternion.Euler(0,0,0)); 
+		var shadow = Instantiate(ShadowScreen, target.transform.position, Quaternion.Euler(0,0,0)); 
 		
 		// Pushes along the clone's negative up axis with a single impulse of 7000.
 		clone.rigidbody.AddForce(clone.transform.up * -7000);
@@ -701,6 +701,6 @@ public class Hiraku : MonoBehaviour {
 		yield return new WaitForSeconds(1);
       
 		
-		Destroy(clonee); 
+		Destroy(shadow); 
     }
 }
