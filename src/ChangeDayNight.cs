@@ -18,11 +18,11 @@ public class ChangeDayNight : MonoBehaviour
 	{
 		if (rand == 1)
 		{
-			((Skybox)(Camera.main).GetComponent(typeof(Skybox))).material = daymaterial;
+			((Skybox)Camera.main.GetComponent(typeof(Skybox))).material = daymaterial;
 		}
 		if (rand == 2)
 		{
-			((Skybox)(Camera.main).GetComponent(typeof(Skybox))).material = nightmaterial;
+			((Skybox)Camera.main.GetComponent(typeof(Skybox))).material = nightmaterial;
 		}
 	}
 }

@@ -26,7 +26,7 @@ public class Divingg : MonoBehaviour
 	public virtual void Update()
 	{
 		Cubes = GameObject.FindGameObjectsWithTag("Enemy");
-		for (int i = 0; (i < Cubes.Length); i++)
+		for (int i = 0; i < Cubes.Length; i++)
 		{
 			if (ativardivingg)
 			{
@@ -40,7 +40,7 @@ public class Divingg : MonoBehaviour
 			}
 		}
 		Clouds = GameObject.FindGameObjectsWithTag("Cloud");
-		for (int j = 0; (j < Clouds.Length); j++)
+		for (int j = 0; j < Clouds.Length; j++)
 		{
 			if (ativardivingg)
 			{
@@ -54,7 +54,7 @@ public class Divingg : MonoBehaviour
 			}
 		}
 		CubesMetal = GameObject.FindGameObjectsWithTag("CubeMetal");
-		for (int k = 0; (k < CubesMetal.Length); k++)
+		for (int k = 0; k < CubesMetal.Length; k++)
 		{
 			if (ativardivingg)
 			{

@@ -30,14 +30,14 @@ public class ENGINECano : MonoBehaviour
 			{
 				instanciarcanos = true;
 			}
-			if (!(attackTimer <= 0))
+			if (attackTimer > 0)
 			{
 				instanciarcanos = false;
 				attackTimer -= Time.deltaTime;
 			}
 			// An overshoot below zero is clamped to exactly zero, which lets the equality check
 			// above spawn on the next frame.
-			if (!(attackTimer >= 0))
+			if (attackTimer < 0)
 			{
 				attackTimer = 0;
 			}

@@ -17,7 +17,7 @@ public class Gameoverbuttons : MonoBehaviour
 		{
 			Application.LoadLevel("Fase");
 		}
-		if (Input.GetMouseButtonDown(0) && this.Menu.HitTest(Input.mousePosition))
+		if (Input.GetMouseButtonDown(0) && Menu.HitTest(Input.mousePosition))
 		{
 			// Ads are turned off only when returning to the menu, not when replaying.
 			AdvertisementHandler.DisableAds();

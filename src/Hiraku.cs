@@ -63,12 +63,12 @@ public class Hiraku : MonoBehaviour {
 		// edge; the 75 margin lets the player leave the view before wrapping.
 		Vector3 posR = Camera.main.ScreenToWorldPoint(new Vector3(0,0,Camera.main.transform.position.y));//pega a corda 0 para e calcula ela para corda minima da tela
 		// Both components hold the same x; y is used as the z wrap bound later.
-		wrap =(Vector3) new Vector2( posR.x - (75), posR.x -(75)); //Wrap to this position if player moves beyond wrapMax
+		wrap = new Vector2( posR.x - 75, posR.x - 75); //Wrap to this position if player moves beyond wrapMax
 
 		// The top-right screen corner gives the right-edge x, padded by 75 for the upper wrap
 		// bound.
 		Vector3 posRR = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width,Screen.height, Camera.main.transform.position.y));//pega a corda width e lenght e calcula para corda max
-		wrapMax = (Vector3) new Vector2( posRR.x +(75), posRR.x +(75)); //Max. distance player can move
+		wrapMax = new Vector2( posRR.x + 75, posRR.x + 75); //Max. distance player can move
 	
 		
 	}

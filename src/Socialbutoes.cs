@@ -14,8 +14,8 @@ public class Socialbutoes : MonoBehaviour {
 	
 	public void Awake () {
 		
-		// -1 is SleepTimeout.NeverSleep, so the screen stays on, since tilt play gives no touches.
-		Screen.sleepTimeout = -1;
+		// The screen stays on, since tilt play gives no touches.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		youtubeicon = GameObject.Find("botaoyou").guiTexture;
 		facebookicon = GameObject.Find("botaoFace").guiTexture;

@@ -21,13 +21,13 @@ public class playerfly : MonoBehaviour
 	public virtual void Update()
 	{
 		// Height is capped at 240 every frame, so the player cannot rise above it.
-		if (!(transform.position.y <= 240))
+		if (transform.position.y > 240)
 		{
 			Vector3 position = transform.position;
 			position.y = 240;
 			transform.position = position;
 		}
-		if (vivo && !(birdaniamtion <= 0))
+		if (vivo && birdaniamtion > 0)
 		{
 			birdaniamtion -= Time.deltaTime;
 			bird.animation.CrossFade("ArmatureAction");
@@ -52,7 +52,7 @@ public class playerfly : MonoBehaviour
 		{
 			// All constraints are cleared, so any freeze set on the body holds only until the
 			// first flap.
-			rigidbody.constraints = UnityEngine.RigidbodyConstraints.None;
+			rigidbody.constraints = RigidbodyConstraints.None;
 			rigidbody.velocity = transform.up * forcavoo;
 			birdaniamtion = cooldownanimation;
 			asassound.Play();
